@@ -1,0 +1,9 @@
+namespace PointCloudIsocurveThread
+{
+    /// <summary>
+    /// Empty class; it holds no state and defines no members.
+    /// </summary>
+    public class CIsocurveThread
+    {
+    }
+}
