@@ -12,6 +12,11 @@ namespace PCFormat_Management
     {
         private unsafe PCFormat_Manager* _e57;
 
+        public unsafe E57ManagerMgd()
+        {
+            this._e57 = Module1.CreateFormatManager("PCFormatReader.exe");
+        }
+
         unsafe void DisposeManaged()
         {
             PCFormat_Manager* e57 = this._e57;

@@ -9,6 +9,11 @@ namespace PCFormat_Management
     {
         private unsafe PCFormat_Manager* _faro;
 
+        public unsafe FaroManagerMgd()
+        {
+            this._faro = Module1.CreateFormatManager("PCFormatReader.exe");
+        }
+
         unsafe void DisposeManaged()
         {
             PCFormat_Manager* faro = this._faro;

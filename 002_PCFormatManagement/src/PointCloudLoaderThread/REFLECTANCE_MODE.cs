@@ -1,0 +1,7 @@
+namespace PointCloudLoaderThread
+{
+    public enum REFLECTANCE_MODE
+    {
+        SPECULAR_RADIANCE
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the CAD host's managed API, which is not here: the namespaces that the
+// 001_CDTOPOGRAFIAMGD enums import. They use none of their members, so none is declared.
+namespace CADpch { }
+namespace IFoundation { }
+namespace IGeometry { }
+namespace IGenericDato { }
+namespace CTRLconstants { }
