@@ -85,9 +85,10 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
+                    string lower = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
-                    string lower = process.StandardOutput.ReadToEnd();
+                    process.Dispose();
                     string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < rowCol.Length; i++)
                     {
@@ -100,6 +101,7 @@ namespace PCFormat_Management
                 }
                 catch (Exception exception)
                 {
+                    num = 0;
                     Exception exception1 = exception;
                     string message = exception1.Message;
                     message = string.Concat(message, str4);
@@ -144,9 +146,10 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
+                    string lower = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num1 = process.ExitCode;
-                    string lower = process.StandardOutput.ReadToEnd();
+                    process.Dispose();
                     if (lower.Length > 0)
                     {
                         num1 = 1;
@@ -283,9 +286,10 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
+                    string lower = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
-                    string lower = process.StandardOutput.ReadToEnd();
+                    process.Dispose();
                 }
                 catch (Exception exception)
                 {

@@ -92,18 +92,16 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
-                    // Standard output is read only after the process exits; output larger than the
-                    // pipe buffer would leave the child blocked on write and this wait would never
-                    // return.
+                    string lower = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
-                    string lower = process.StandardOutput.ReadToEnd();
+                    process.Dispose();
                     // Expected output is semicolon-separated numbers. Empty entries are removed,
                     // so an empty field shifts later values into earlier slots.
                     string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     // rowCol.Length sets how many values are read. If the output has fewer fields,
-                    // the index throws and the catch shows a message; rowCol keeps only the values
-                    // already written.
+                    // the index throws and the catch shows a message and returns 0; rowCol keeps only
+                    // the values already written.
                     for (int i = 0; i < rowCol.Length; i++)
                     {
                         double num2 = 0;
@@ -114,6 +112,7 @@ namespace PCFormat_Management
                 }
                 catch (Exception exception)
                 {
+                    num = 0;
                     Exception exception1 = exception;
                     string message = exception1.Message;
                     message = string.Concat(message, str5);
@@ -125,7 +124,8 @@ namespace PCFormat_Management
             {
                 System.Windows.Forms.MessageBox.Show("PointCloudmanager: not allocated class.");
             }
-            // Returns the reader's exit code, or 0 when the manager is null or the start fails.
+            // Returns the reader's exit code, or 0 when the manager is null, the start fails or the
+            // output is short.
             return num;
         }
 
@@ -193,9 +193,10 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
+                    string lower = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
-                    string lower = process.StandardOutput.ReadToEnd();
+                    process.Dispose();
                     string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     int num2 = 0;
                     // Only the first field is read, as an integer, into rowCol[0]; the rest of the
@@ -205,6 +206,7 @@ namespace PCFormat_Management
                 }
                 catch (Exception exception)
                 {
+                    num = 0;
                     Exception exception1 = exception;
                     string message = exception1.Message;
                     message = string.Concat(message, str4);
@@ -267,12 +269,13 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
+                    string lower = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
-                    string lower = process.StandardOutput.ReadToEnd();
+                    process.Dispose();
                     string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     // Same rule as GetGeneralData: rowCol.Length decides the field count, and a
-                    // short output throws into the catch.
+                    // short output throws into the catch, which returns 0.
                     for (int i = 0; i < rowCol.Length; i++)
                     {
                         double num2 = 0;
@@ -282,6 +285,7 @@ namespace PCFormat_Management
                 }
                 catch (Exception exception)
                 {
+                    num = 0;
                     Exception exception1 = exception;
                     string message = exception1.Message;
                     message = string.Concat(message, str3);
