@@ -1,5 +1,5 @@
 // Stand-in for the CAD host's managed API, which is not here: the namespaces that the
-// 001_CDTOPOGRAFIAMGD enums import. They use none of their members, so none is declared.
+// CDTOPOGRAFIA_MGD enums import. They use none of their members, so none is declared.
 namespace CADpch { }
 namespace IFoundation { }
 namespace IGeometry { }

@@ -1,5 +1,5 @@
 // Stand-in for the CAD host's managed API, which is not here and is not rebuilt: the types that
-// the 003_QuataniaRotatorie3D interfaces name. No member of them is called, so they are empty.
+// the Quatania.Rotatorie3D interfaces name. No member of them is called, so they are empty.
 namespace Quatania.CDFoundationMix
 {
     public interface ICDObjectMgd { }
