@@ -19,12 +19,10 @@ namespace PCFormat_Management
 
         unsafe void DisposeManaged()
         {
-            PCFormat_Manager* e57 = this._e57;
-            if (e57 != null)
+            if (this._e57 != null)
             {
-                PCFormat_Manager* pCFormat_Manager = e57;
-                Module1.DestroyFormatManager(pCFormat_Manager);
-                Module1.delete((void*)pCFormat_Manager);
+                Module1.DestroyFormatManager(this._e57);
+                Module1.delete(this._e57);
                 this._e57 = null;
             }
         }
@@ -53,11 +51,9 @@ namespace PCFormat_Management
         {
             int num = 0;
 
-            PCFormat_Manager* e57 = this._e57;
-            if (e57 != null)
+            if (this._e57 != null)
             {
-                PCFormat_Manager* pCFormat_Manager = e57;
-                string str = new string(*(sbyte**)pCFormat_Manager);
+                string str = new string(this._e57->_readerName);
                 char* chrPointer = (char*)Module1.new_array(2048UL);
                 this._e57->GetCompilePath(chrPointer);
                 string str1 = new string(chrPointer);
@@ -65,14 +61,12 @@ namespace PCFormat_Management
                 string str2 = "\\";
                 str1 = string.Concat(str1, str2);
                 str1 = string.Concat(str1, str);
-                Module1.delete((void*)chrPointer);
-                string str3 = "\"";
+                Module1.delete(chrPointer);
                 string str4 = " ";
                 string str5 = string.Concat(functionName, " ");
                 str5 = string.Concat(str5, QuoteArgument(source_filepath));
                 str5 = string.Concat(str5, str4);
-                int num1 = scanNum;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanNum.ToString());
                 ProcessStartInfo processStartInfo =
                     new ProcessStartInfo(str1)
                     {
@@ -85,11 +79,11 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
-                    string lower = process.StandardOutput.ReadToEnd();
+                    string output = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
                     process.Dispose();
-                    string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] strArrays = output.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     for (int i = 0; i < rowCol.Length; i++)
                     {
                         double num2 = 0;
@@ -102,8 +96,7 @@ namespace PCFormat_Management
                 catch (Exception exception)
                 {
                     num = 0;
-                    Exception exception1 = exception;
-                    string message = exception1.Message;
+                    string message = exception.Message;
                     message = string.Concat(message, str4);
                     message = string.Concat(message, str1);
                     System.Windows.Forms.MessageBox.Show(message);
@@ -117,11 +110,9 @@ namespace PCFormat_Management
             //send input arguments (args string[]) to cout with process pipes redirection
 
             int num1 = 0;
-            PCFormat_Manager* e57 = this._e57;
-            if (e57 != null)
+            if (this._e57 != null)
             {
-                PCFormat_Manager* pCFormat_Manager = e57;
-                string str = new string(*(sbyte**)pCFormat_Manager);
+                string str = new string(this._e57->_readerName);
                 char* chrPointer = (char*)Module1.new_array(2048UL);
                 this._e57->GetCompilePath(chrPointer);
                 string str1 = new string(chrPointer);
@@ -129,8 +120,7 @@ namespace PCFormat_Management
                 string str2 = "\\";
                 str1 = string.Concat(str1, str2);
                 str1 = string.Concat(str1, str);
-                Module1.delete((void*)chrPointer);
-                string str3 = "\"";
+                Module1.delete(chrPointer);
                 string str4 = " ";
                 string str5 = string.Concat(functionName, " ");
                 str5 = string.Concat(str5, QuoteArgument(source_filepath));
@@ -146,15 +136,15 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
-                    string lower = process.StandardOutput.ReadToEnd();
+                    string output = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num1 = process.ExitCode;
                     process.Dispose();
-                    if (lower.Length > 0)
+                    if (output.Length > 0)
                     {
                         num1 = 1;
                         string[] strArrays1 = new string[] { "|" };
-                        string[] strArrays2 = lower.Split(strArrays1, StringSplitOptions.RemoveEmptyEntries);
+                        string[] strArrays2 = output.Split(strArrays1, StringSplitOptions.RemoveEmptyEntries);
                         strArrays1 = new string[] { ";" };
                         for (int i = 0; i < strArrays2.Length; i++)
                         {
@@ -218,8 +208,7 @@ namespace PCFormat_Management
                 }
                 catch (Exception exception)
                 {
-                    Exception exception1 = exception;
-                    string message = exception1.Message;
+                    string message = exception.Message;
                     message = string.Concat(message, str4);
                     message = string.Concat(message, str1);
                     MessageBox.Show(message);
@@ -232,11 +221,9 @@ namespace PCFormat_Management
         {
             int num = 0;
             string str = "GetBmpImage";
-            PCFormat_Manager* e57 = this._e57;
-            if (e57 != null)
+            if (this._e57 != null)
             {
-                PCFormat_Manager* pCFormat_Manager = e57;
-                string str1 = new string(*(sbyte**)pCFormat_Manager);
+                string str1 = new string(this._e57->_readerName);
                 char* chrPointer = (char*)Module1.new_array(2048UL);
                 this._e57->GetCompilePath(chrPointer);
                 string str2 = new string(chrPointer);
@@ -244,8 +231,7 @@ namespace PCFormat_Management
                 string str3 = "\\";
                 str2 = string.Concat(str2, str3);
                 str2 = string.Concat(str2, str1);
-                Module1.delete((void*)chrPointer);
-                string str4 = "\"";
+                Module1.delete(chrPointer);
                 string str5 = " ";
                 string str6 = string.Concat(str, " ");
                 if (source_filepath.EndsWith(str3))
@@ -269,11 +255,9 @@ namespace PCFormat_Management
                 str6 = string.Concat(str6, " ");
                 str6 = string.Concat(str6, QuoteArgument(fileName));
                 str6 = string.Concat(str6, str5);
-                int num1 = scanNum;
-                str6 = string.Concat(str6, num1.ToString());
+                str6 = string.Concat(str6, scanNum.ToString());
                 str6 = string.Concat(str6, str5);
-                num1 = applymask;
-                str6 = string.Concat(str6, num1.ToString());
+                str6 = string.Concat(str6, applymask.ToString());
                 ProcessStartInfo processStartInfo =
                     new ProcessStartInfo(str2)
                     {
@@ -286,15 +270,14 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
-                    string lower = process.StandardOutput.ReadToEnd();
+                    process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
                     process.Dispose();
                 }
                 catch (Exception exception)
                 {
-                    Exception exception1 = exception;
-                    string message = exception1.Message;
+                    string message = exception.Message;
                     message = string.Concat(message, str5);
                     message = string.Concat(message, str2);
                     System.Windows.Forms.MessageBox.Show(message);

@@ -16,14 +16,12 @@ namespace PCFormat_Management
 
         unsafe void DisposeManaged()
         {
-            PCFormat_Manager* faro = this._faro;
-            if (faro != null)
+            if (this._faro != null)
             {
-                PCFormat_Manager* pCFormat_Manager = faro;
                 // The manager's own teardown runs before its memory is freed; reversing the two
                 // would touch freed memory.
-                Module1.DestroyFormatManager(pCFormat_Manager);
-                Module1.delete((void*)pCFormat_Manager);
+                Module1.DestroyFormatManager(this._faro);
+                Module1.delete(this._faro);
                 // Nulling the pointer makes repeated Dispose calls harmless and makes the Get
                 // methods take their not-allocated branch.
                 this._faro = null;
@@ -61,10 +59,8 @@ namespace PCFormat_Management
             int num = 0;
             if (this._faro != null)
             {
-                PCFormat_Manager* faro = this._faro;
-                // The first field of the native manager is read as a char pointer to the reader
-                // executable's file name, which is joined to the directory from GetCompilePath.
-                string str = new string(*(sbyte**)faro);
+                // The reader executable's file name is joined to the directory from GetCompilePath.
+                string str = new string(this._faro->_readerName);
                 // 2048 bytes are handed to GetCompilePath, which must write a terminated string
                 // that fits.
                 char* chrPointer = (char*)Module1.new_array(2048UL);
@@ -73,14 +69,12 @@ namespace PCFormat_Management
                 str1 = Path.GetDirectoryName(str1);
                 string str2 = string.Concat(str1, "\\");
                 string str3 = string.Concat(str2, str);
-                Module1.delete((void*)chrPointer);
-                string str4 = "\"";
+                Module1.delete(chrPointer);
                 string str5 = " ";
                 string str6 = string.Concat(functionName, " ");
                 string str7 = string.Concat(str6, QuoteArgument(source_filepath));
                 str7 = string.Concat(str7, str5);
-                int num1 = scanNum;
-                str7 = string.Concat(str7, num1.ToString());
+                str7 = string.Concat(str7, scanNum.ToString());
                 ProcessStartInfo processStartInfo = new ProcessStartInfo(str3)
                 {
                     Arguments = str7,
@@ -92,13 +86,13 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
-                    string lower = process.StandardOutput.ReadToEnd();
+                    string output = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
                     process.Dispose();
                     // Expected output is semicolon-separated numbers. Empty entries are removed,
                     // so an empty field shifts later values into earlier slots.
-                    string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] strArrays = output.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     // rowCol.Length sets how many values are read. If the output has fewer fields,
                     // the index throws and the catch shows a message and returns 0; rowCol keeps only
                     // the values already written.
@@ -113,8 +107,7 @@ namespace PCFormat_Management
                 catch (Exception exception)
                 {
                     num = 0;
-                    Exception exception1 = exception;
-                    string message = exception1.Message;
+                    string message = exception.Message;
                     message = string.Concat(message, str5);
                     message = string.Concat(message, str3);
                     System.Windows.Forms.MessageBox.Show(message);
@@ -132,10 +125,9 @@ namespace PCFormat_Management
         public unsafe int GetFaroBitmap(string functionName, string source_filepath, string filename, string destpath, int scanNum, int scanLoadColor, int scanReflectionModeNum, double[] rowCol)
         {
             int num = 0;
-            PCFormat_Manager* faro = this._faro;
-            if (faro != null)
+            if (this._faro != null)
             {
-                string str = new string(*(sbyte**)faro);
+                string str = new string(this._faro->_readerName);
                 char* chrPointer = (char*)Module1.new_array(2048UL);
                 this._faro->GetCompilePath(chrPointer);
                 string str1 = new string(chrPointer);
@@ -143,8 +135,7 @@ namespace PCFormat_Management
                 string str2 = "\\"; //< win_32 standard format for a windows path
                 str1 = string.Concat(str1, str2);
                 str1 = string.Concat(str1, str);
-                Module1.delete((void*)chrPointer);
-                string str3 = "\"";
+                Module1.delete(chrPointer);
                 string str4 = " ";
                 string str5 = string.Concat(functionName, " ");
                 // A trailing backslash is dropped before quoting, so "C:\scans\" is passed as
@@ -170,18 +161,14 @@ namespace PCFormat_Management
                     str5 = string.Concat(str5, QuoteArgument(destpath));
                 }
                 str5 = string.Concat(str5, str4);
-                int num1 = scanNum;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanNum.ToString());
                 str5 = string.Concat(str5, str4);
                 // scanNum is appended twice, so the reader receives it in two argument positions.
-                num1 = scanNum;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanNum.ToString());
                 str5 = string.Concat(str5, str4);
-                num1 = scanLoadColor;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanLoadColor.ToString());
                 str5 = string.Concat(str5, str4);
-                num1 = scanReflectionModeNum;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanReflectionModeNum.ToString());
                 ProcessStartInfo processStartInfo = new ProcessStartInfo(str1)
                 {
                     Arguments = str5,
@@ -193,11 +180,11 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
-                    string lower = process.StandardOutput.ReadToEnd();
+                    string output = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
                     process.Dispose();
-                    string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] strArrays = output.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     int num2 = 0;
                     // Only the first field is read, as an integer, into rowCol[0]; the rest of the
                     // output is ignored.
@@ -207,8 +194,7 @@ namespace PCFormat_Management
                 catch (Exception exception)
                 {
                     num = 0;
-                    Exception exception1 = exception;
-                    string message = exception1.Message;
+                    string message = exception.Message;
                     message = string.Concat(message, str4);
                     message = string.Concat(message, str1);
                     System.Windows.Forms.MessageBox.Show(message);
@@ -221,10 +207,9 @@ namespace PCFormat_Management
         public unsafe int ReadSinglePoint(string full_filepath, int scanNum, int withrototrans, int pt_posx, int pt_posy, int scanLoadColor, int scanReflectionModeNum, double[] rowCol)
         {
             int num = 0;
-            PCFormat_Manager* faro = this._faro;
-            if (faro != null)
+            if (this._faro != null)
             {
-                string str = new string(*(sbyte**)faro);
+                string str = new string(this._faro->_readerName);
                 char* chrPointer = (char*)Module1.new_array(2048UL);
                 this._faro->GetCompilePath(chrPointer);
                 string str1 = new string(chrPointer);
@@ -232,32 +217,25 @@ namespace PCFormat_Management
                 string str2 = "\\";
                 str1 = string.Concat(str1, str2);
                 str1 = string.Concat(str1, str);
-                Module1.delete((void*)chrPointer);
+                Module1.delete(chrPointer);
                 string str3 = " ";
-                string str4 = "\"";
                 // The command name is fixed here; the argument order after the path is scan,
                 // rototranslation flag, x, y, color flag, reflection mode.
                 string str5 = "ReadSinglePoint";
                 str5 = string.Concat(str5, " ");
                 str5 = string.Concat(str5, QuoteArgument(full_filepath));
                 str5 = string.Concat(str5, str3);
-                int num1 = scanNum;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanNum.ToString());
                 str5 = string.Concat(str5, str3);
-                num1 = withrototrans;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, withrototrans.ToString());
                 str5 = string.Concat(str5, str3);
-                num1 = pt_posx;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, pt_posx.ToString());
                 str5 = string.Concat(str5, str3);
-                num1 = pt_posy;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, pt_posy.ToString());
                 str5 = string.Concat(str5, str3);
-                num1 = scanLoadColor;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanLoadColor.ToString());
                 str5 = string.Concat(str5, str3);
-                num1 = scanReflectionModeNum;
-                str5 = string.Concat(str5, num1.ToString());
+                str5 = string.Concat(str5, scanReflectionModeNum.ToString());
                 ProcessStartInfo processStartInfo = new ProcessStartInfo(str1)
                 {
                     Arguments = str5,
@@ -269,11 +247,11 @@ namespace PCFormat_Management
                 try
                 {
                     Process process = Process.Start(processStartInfo);
-                    string lower = process.StandardOutput.ReadToEnd();
+                    string output = process.StandardOutput.ReadToEnd();
                     process.WaitForExit();
                     num = process.ExitCode;
                     process.Dispose();
-                    string[] strArrays = lower.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
+                    string[] strArrays = output.Split(new string[] { ";" }, StringSplitOptions.RemoveEmptyEntries);
                     // Same rule as GetGeneralData: rowCol.Length decides the field count, and a
                     // short output throws into the catch, which returns 0.
                     for (int i = 0; i < rowCol.Length; i++)
@@ -286,8 +264,7 @@ namespace PCFormat_Management
                 catch (Exception exception)
                 {
                     num = 0;
-                    Exception exception1 = exception;
-                    string message = exception1.Message;
+                    string message = exception.Message;
                     message = string.Concat(message, str3);
                     message = string.Concat(message, str1);
                     System.Windows.Forms.MessageBox.Show(message);

@@ -4,8 +4,7 @@ using System.Runtime.InteropServices;
 namespace PCFormat_Management
 {
     /// <summary>
-    /// The native reader manager. Its first field points to the reader program's file name, and the
-    /// managers read it as *(sbyte**)manager.
+    /// The native reader manager. Its first field points to the reader program's file name.
     /// </summary>
     [StructLayout(LayoutKind.Sequential)]
     internal unsafe struct PCFormat_Manager
