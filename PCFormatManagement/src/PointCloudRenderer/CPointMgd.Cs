@@ -32,7 +32,7 @@ namespace PointCloudRenderer
         /// Static interface for getting the unique CRenderer instance by query for its pointer
         /// </summary>
         /// <returns>CRenderer unique instance pointer</returns>
-        public unsafe static CRenderer GetInstance() //always point at static inst & avoid mult creations
+        public static CRenderer GetInstance() //always point at static inst & avoid mult creations
         {
             if (CRenderer.m_pRenderer == null)
             {
@@ -48,12 +48,7 @@ namespace PointCloudRenderer
         {
             if (CRenderer.m_pRenderer != null)
             {
-                IDisposable x;
-                x = m_pRenderer;
-                if (x != null)
-                {
-                    x.Dispose();
-                }
+                CRenderer.m_pRenderer.Dispose();
                 CRenderer.m_pRenderer = null;
             }
 

@@ -24,10 +24,9 @@ namespace PointCloudSetter
             // The hook is ended before the matrix is freed, and this runs on every disposing call
             // even when no matrix was ever allocated.
             EndMouseBtnHook();
-            AcGeMatrix3d* cur_matrix = this._cur_matrix;
-            if (cur_matrix != null)
+            if (this._cur_matrix != null)
             {
-                Module1.delete((void*)cur_matrix);
+                Module1.delete(this._cur_matrix);
                 // Nulling the pointer makes a second Dispose skip the delete.
                 this._cur_matrix = null;
             }
